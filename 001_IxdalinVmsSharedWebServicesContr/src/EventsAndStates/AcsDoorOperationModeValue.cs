@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Ixdalin.Vms.Shared.WebServices.Contracts.EventsAndStates
+{
+    /// <summary>
+    /// Zero is Unknown, the default for an unset value.
+    /// </summary>
+    [DataContract(Namespace = "http://www.vendor.example/Vms/EventsAndStates/2013/11")]
+    public enum AcsDoorOperationModeValue
+    {
+        [EnumMember]
+        Unknown = 0,
+
+        [EnumMember]
+        Normal = 1,
+
+        [EnumMember]
+        Manual = 2,
+    }
+}
