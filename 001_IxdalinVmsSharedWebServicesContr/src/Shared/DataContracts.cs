@@ -30,6 +30,16 @@ namespace Ixdalin.Vms.Shared.WebServices.Contracts.Shared {
     }
 
     /// <summary>
+    /// The kind of sign-in that a group's members use, after AuthenticationMode.
+    /// </summary>
+    [DataContract(Namespace = "http://www.securityvendor.example/Vms/Shared/2013/11")]
+    public enum AuthenticationGroupType {
+        [EnumMember] SingleUser = 0,
+        [EnumMember] FourEyesUser = 1,
+        [EnumMember] RemoteUserGroup = 2
+    }
+
+    /// <summary>
     /// KnownType entries let a Credentials-typed member carry any of the three subclasses on the
     /// wire; a new subclass must be added here.
     /// </summary>
