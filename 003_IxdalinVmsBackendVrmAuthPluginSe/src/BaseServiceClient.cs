@@ -24,7 +24,7 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
         private static readonly ILog Logger = LogManager.GetLogger(typeof(BaseServiceClient<TContract>));
 
         private readonly AuthApplicationType applicationType;
-        private ClientConnectionState connectionState;
+        private ClientConnectionState connectionState = ClientConnectionState.NotAuthenticated;
         private bool isDisposed;
         private readonly string serviceName;
         private TContract service;
@@ -282,6 +282,11 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
         {
             var factory = CreateChannelFactory<TContract>(this.serviceName, serverName);
             ClientCredentialsHelper.SetClientCredentials(factory, authApplicationType, credentials);
+            // As a workaround, it's not verified if the authentication certificate (from the server) issuer is a known Certificate Authority,
+            // because the own "GARTEVO certificate" is used as issuer, and this is not published as "Trusted Root Certificate Authorities".
+            // (GARTEVO certificate = own CA certificate, created for a server and distributed to all clients.)
+            factory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
+            factory.Credentials.ServiceCertificate.Authentication.RevocationMode = X509RevocationMode.NoCheck;
 
             // The host is swapped for serverName, while the port, path, identity and headers come
             // from the factory's endpoint.

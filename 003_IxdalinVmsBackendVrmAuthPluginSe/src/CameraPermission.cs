@@ -5,6 +5,11 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
     /// </summary>
     public class CameraPermission
     {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="cameraIdentifier">Camera identifier, as specified in configuration.</param>
+        /// <param name="lineNumber">Line number where configuration was read [1...n].</param>
         public CameraPermission(string cameraIdentifier, int lineNumber)
         {
             CameraIdentifier = cameraIdentifier;

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 {
     /// <summary>
+    /// This class allows to get all connection details of the provided connection string.
     /// Splits a connection string of the form below into its parts. Absent parts come back as empty
     /// strings, not null.
     /// </summary>
@@ -25,18 +26,39 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 
         private readonly string connectionString;
 
+        /// <summary>
+        /// The protocol of the URL.
+        /// </summary>
         public string Protocol { get; private set; }
 
+        /// <summary>
+        /// The network address of the URL, as IP or DNS or UNC.
+        /// </summary>
         public string NetworkAddress { get; private set; }
 
+        /// <summary>
+        /// The user name of the URL.
+        /// </summary>
         public string UserName { get; private set; }
 
+        /// <summary>
+        /// The password of the URL.
+        /// </summary>
         public string Password { get; private set; }
 
+        /// <summary>
+        /// The path of the URL.
+        /// </summary>
         public string Path { get; private set; }
 
+        /// <summary>
+        /// The URL's network address as IP address, if parsing succeeded, null otherwise.
+        /// </summary>
         public IPAddress IpAddress { get; private set; }
 
+        /// <summary>
+        /// The URL's network address as port, if parsing succeeded, null otherwise.
+        /// </summary>
         public int? Port { get; private set; }
 
         /// <summary>

@@ -8,6 +8,9 @@ using Ixdalin.Vms.Shared.WebServices.Contracts.DataAccess;
 
 namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 {
+    /// <summary>
+    /// Connects to the DataAccessService on the MAC and has functionality to get the complete configuration.
+    /// </summary>
     public class DataAccessServiceClient : BaseServiceClient<IDataAccessService>
     {
         /// <summary>

@@ -164,6 +164,8 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
             // throws in every other state.
             if (connectionState == ClientConnectionState.Authenticated)
             {
+                // If the cred is wrong for "normal" user perspective then we should not return with> Permissions
+                // We differentiate between Admin Group User and Normal Group User to not authenticate Normal Group Users
                 IPermissionProvider provider = new PermissionProvider(new GartevoConfigScanner(dataAccessServiceClient.Service));
                 var result = provider.GetPermissions(vrmGuid, out var isInAdminGroup);
                 // A VRM unknown to the server configuration downgrades the result to
@@ -181,12 +183,5 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 
             return ret;
         }
-    }
-
-    public class GartevoAuthenticateAndPermissionResult
-    {
-        public ClientConnectionState ConnectionState { get; set; }
-        public IEnumerable<CameraPermission> AuthPermission { get; set; }
-        public bool IsInAdminGroup { get; set; }
     }
 }

@@ -57,6 +57,17 @@ namespace Contracts.Tests
         }
 
         [Fact]
+        public void TokenTravelsAsThePassword()
+        {
+            var (userName, password) = SetOnFactory(new TokenCredentials { Name = string.Empty, Token = "access-token" });
+
+            Assert.True(ClientCredentialsHelper.TryParseUserName(userName, out var mode, out _, out var name1, out _));
+            Assert.Equal((AuthenticationMode.SingleUser, ""), (mode, name1));
+            Assert.True(ClientCredentialsHelper.TryParsePassword(password, mode, out var token, out _));
+            Assert.Equal("access-token", token);
+        }
+
+        [Fact]
         public void UserNamesWithTooFewFieldsAreRefused()
         {
             var nl = Environment.NewLine;

@@ -32,6 +32,7 @@ namespace Ixdalin.Vms.Shared.WebServices.Contracts.AuthenticationService
         /// <summary>
         /// Added in contract version 1.3.
         /// </summary>
-        [EnumMember,MinimumVersion(1,3)]Vrm = 8
+        [EnumMember,MinimumVersion(1,3)]Vrm = 8,
+        [EnumMember]HttpAccess = 9
     }
 }

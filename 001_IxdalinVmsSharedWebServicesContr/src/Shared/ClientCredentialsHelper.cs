@@ -173,10 +173,11 @@ namespace Ixdalin.Vms.Shared.WebServices.Contracts.Shared {
                 userName = string.Format("{1}{0}{2}{0}{3}",
                     new object[] { Separator, AuthenticationMode.SingleUser, authApplicationType, credentials.Name }
                     );
-                // Any credential that is neither dual-approval nor remote-group must be a
-                // UserCredentials; another subclass of Credentials throws InvalidCastException
-                // here.
-                password = ((UserCredentials)credentials).Password;
+                // Token credentials send their token as the password; any other credential that is
+                // neither dual-approval nor remote-group must be a UserCredentials.
+                password = credentials is TokenCredentials tokenCredentials
+                    ? tokenCredentials.Token
+                    : ((UserCredentials)credentials).Password;
             }
         }
 

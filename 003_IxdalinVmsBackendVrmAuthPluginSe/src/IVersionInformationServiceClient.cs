@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
+{
+    public interface IVersionInformationServiceClient
+    {
+        Version GetServerVersion(string serverAddress);
+    }
+}
