@@ -175,8 +175,10 @@ namespace iscsiWatchdog
                         logFilesInTime.Add(now);
                     }
 
-                    // Keeps at most 5 files by deleting from the front of the list. A failed
-                    // delete is ignored, and the entry is still dropped.
+                    // Keeps at most 5 files by deleting from the front of the list, oldest first: a
+                    // folder's listing is not in name order on every file system. A failed delete
+                    // is ignored, and the entry is still dropped.
+                    logFilesInTime.Sort();
                     while (logFilesInTime.Count > c_maxFileCount)
                     {
                         fileName = getLogFileString(logFileLocation, logFilesInTime[0]);
