@@ -28,6 +28,7 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
         private bool isDisposed;
         private readonly string serviceName;
         private TContract service;
+        private ChannelFactory<TContract> channelFactory;
         private Version serviceVersion;
         private CommunicationState communicationState = CommunicationState.Closed;
 
@@ -53,10 +54,13 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
             try
             {
                 Disconnect();
+                // A channel that never opened is left by Disconnect and released here.
+                (this.service as ICommunicationObject)?.Abort();
                 this.service = default;
             }
             finally
             {
+                this.channelFactory?.Abort();
                 // Set in finally so the client counts as disposed even when Disconnect throws
                 // while closing.
                 this.isDisposed = true;
@@ -96,8 +100,8 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
             {
                 CheckAndThrowObjectDisposedException();
 
-                // Fetched once from the server and cached. It goes through Service, so it throws
-                // when the client is not authenticated.
+                // Fetched once per Connect from the server and cached. It goes through Service, so
+                // it throws when the client is not authenticated.
                 return this.serviceVersion ?? (this.serviceVersion = Service.GetVersion());
             }
         }
@@ -105,6 +109,12 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
         public ClientConnectionState Connect(string serverAddress, Credentials credentials)
         {
             CheckAndThrowObjectDisposedException();
+
+            // The channel and factory of an earlier Connect are released, and the version is
+            // fetched again from the server of this one.
+            (this.service as ICommunicationObject)?.Abort();
+            this.channelFactory?.Abort();
+            this.serviceVersion = null;
 
             try
             {
@@ -280,7 +290,7 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 
         private TContract GetService(string serverName, Credentials credentials, AuthApplicationType authApplicationType)
         {
-            var factory = CreateChannelFactory<TContract>(this.serviceName, serverName);
+            var factory = this.channelFactory = CreateChannelFactory<TContract>(this.serviceName, serverName);
             ClientCredentialsHelper.SetClientCredentials(factory, authApplicationType, credentials);
             // As a workaround, it's not verified if the authentication certificate (from the server) issuer is a known Certificate Authority,
             // because the own "GARTEVO certificate" is used as issuer, and this is not published as "Trusted Root Certificate Authorities".

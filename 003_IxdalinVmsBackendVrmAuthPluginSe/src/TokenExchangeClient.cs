@@ -98,9 +98,8 @@ internal class TokenExchangeClient
    /// The HttpClientHandler enables a certificate check which checks if the issuer is in the Trusted Root Certificate Authorities in the
    /// Windows Certificate Store by default. Currently, there is no such check possible with the GARTEVO-certificate which has been set as
    /// issuer. To fix the problem, the certificate callback is replaced. If a custom callback is provided, the handler accepts the server
-   /// certificate if calling the callback returns true. This custom callback only check if the certificate chain can be build. That's
-   /// actually a bit contra-intuitive as Microsoft suggest to do an equality check. This custom callback should not be used in any context
-   /// where that's not verified elsewhere.
+   /// certificate if calling the callback returns true. This custom callback checks that the certificate was issued for the server's host
+   /// name and that its certificate chain can be built.
    /// </summary>
    private static HttpClientHandler CreateChainTrustHandler()
    {
@@ -118,7 +117,8 @@ internal class TokenExchangeClient
       X509Chain chain,
       SslPolicyErrors sslPolicyErrors)
    {
-      if (certificate == null)
+      // A certificate issued for another host is refused; chain errors are left to the check below.
+      if (certificate == null || (sslPolicyErrors & ~SslPolicyErrors.RemoteCertificateChainErrors) != SslPolicyErrors.None)
       {
          return false;
       }

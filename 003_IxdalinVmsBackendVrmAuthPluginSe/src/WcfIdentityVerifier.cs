@@ -13,14 +13,14 @@ public class WcfIdentityVerifier : IdentityVerifier
     private static readonly ILog Logger = LogManager.GetLogger(typeof(WcfIdentityVerifier));
 
     /// <summary>
-    ///  Accepts the specified identity. It is not checked if it's identical with the own certificate or if trusted.
+    ///  Checks the specified identity against the claims of the endpoint, as the default verifier does.
     /// </summary>
     /// <param name="identity">The identity.</param>
     /// <param name="authContext">The authentication context.</param>
-    /// <returns>true</returns>
+    /// <returns>true if the endpoint's claims match the identity; otherwise, false.</returns>
     public override bool CheckAccess(EndpointIdentity identity, AuthorizationContext authContext)
     {
-        return true;
+        return CreateDefault().CheckAccess(identity, authContext);
     }
 
     /// <summary>

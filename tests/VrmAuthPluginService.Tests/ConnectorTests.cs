@@ -43,6 +43,12 @@ namespace VrmAuthPluginService.Tests
                 // listens on 5422.
                 Assert.Equal(ClientConnectionState.NotAuthenticated, connector.ConnectAndGetPermissions("127.0.0.1", "", Guid.NewGuid()).ConnectionState);
                 Assert.Equal(ClientConnectionState.NotAuthenticated, connector.ConnectAndGetPermissions("127.0.0.1", "token", Guid.NewGuid()).ConnectionState);
+
+                // The endpoint answers with a certificate that names localhost, not 127.0.0.1.
+                using (new TokenEndpoint())
+                {
+                    Assert.Equal(ClientConnectionState.NotAuthenticated, connector.ConnectAndGetPermissions("127.0.0.1", "token", Guid.NewGuid()).ConnectionState);
+                }
             }
         }
 
