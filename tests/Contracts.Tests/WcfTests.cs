@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Ixdalin.Vms.Shared.WebServices.Contracts;
+using Ixdalin.Vms.Shared.WebServices.Contracts.DataAccess;
 using Ixdalin.Vms.Shared.WebServices.Contracts.Shared;
 using Xunit;
 
@@ -69,6 +72,21 @@ namespace Contracts.Tests
             {
                 var description = ContractDescription.GetContract(contract);
                 Assert.Contains(description.Operations, o => o.Name == "GetVersion");
+            }
+        }
+
+        [Fact]
+        public void DataContractEnumValuesTravel()
+        {
+            foreach (var value in new Enum[] { ValidationOptions.None, ValidationOptions.CheckPermissions | ValidationOptions.CheckLicense, CameraType.Dvr })
+            {
+                var serializer = new DataContractSerializer(value.GetType());
+                using (var stream = new MemoryStream())
+                {
+                    serializer.WriteObject(stream, value);
+                    stream.Position = 0;
+                    Assert.Equal(value, serializer.ReadObject(stream));
+                }
             }
         }
     }

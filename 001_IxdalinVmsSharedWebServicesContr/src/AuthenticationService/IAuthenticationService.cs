@@ -31,12 +31,15 @@ namespace Ixdalin.Vms.Shared.WebServices.Contracts.AuthenticationService
         /// Added in version 1.3, along with the next two operations.
         /// </summary>
         [OperationContract]
+        [MinimumVersion(1, 3)]
         AuthenticationGroup GetAuthenticatedSessionGroup();
 
         [OperationContract]
+        [MinimumVersion(1, 3)]
         AuthenticatedSessionInfo GetAuthenticatedSessionInfo();
 
         [OperationContract]
+        [MinimumVersion(1, 3)]
         SiteAccess[] GetEmsSites();
     }
 }

@@ -3,18 +3,21 @@ using System.Runtime.Serialization;
 
 namespace Ixdalin.Vms.Shared.WebServices.Contracts.DataAccess
 {
-    /// <summary>
-    /// Members lack EnumMember, so they are not serialized under this data contract.
-    /// </summary>
     [SuppressMessage("Microsoft.Reliability", "CA2002:DoNotLockOnObjectsWithWeakIdentity")]
     [DataContract(Namespace = "http://www.vendor.example/Vms/DataAccess/2013/11")]
     public enum CameraType
     {
+        [EnumMember]
         Vcs = 0,
+        [EnumMember]
         OnVif,
+        [EnumMember]
         Vsg,
+        [EnumMember]
         Dvr,
+        [EnumMember]
         DiBos,
+        [EnumMember]
         Allegiant
     }
 }

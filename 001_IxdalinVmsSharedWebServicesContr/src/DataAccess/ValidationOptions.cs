@@ -15,10 +15,13 @@ namespace Ixdalin.Vms.Shared.WebServices.Contracts.DataAccess
         /// 3.
         /// </summary>
         [SuppressMessage("Microsoft.Usage", "CA2217:DoNotMarkEnumsWithFlags", Justification = "Service contract enum makes no sense like that since None always sets to false.")]
+        [EnumMember]
         None = 0,
 
+        [EnumMember]
         CheckPermissions = 1,
 
+        [EnumMember]
         CheckLicense = 2
     }
 }
