@@ -524,20 +524,37 @@ internal partial class Module1
 			abj();
 		}
 
+		// Set while the default load path is tried: a missing assembly raises the event again
+		// there, and that call returns null instead of loading the same name once more.
+		[ThreadStatic]
+		internal static bool ResolvingFromDefaultPath;
+
 		internal static Assembly OnCurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
 		{
 			// The requested simple name plus .dll is looked for beside this assembly first. A
 			// request for "Foo, Culture=neutral" probes Foo.dll in that folder.
 			string path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), string.Concat(new AssemblyName(args.Name).Name, ".dll"));
-			Assembly assembly;
+			Assembly assembly = null;
 			if (File.Exists(path))
 			{
 				assembly = Assembly.LoadFrom(path);
 			}
-			else
+			else if (!ResolvingFromDefaultPath)
 			{
 				// Otherwise the full requested name goes to the default load path.
-				assembly = Assembly.Load(args.Name);
+				ResolvingFromDefaultPath = true;
+				try
+				{
+					assembly = Assembly.Load(args.Name);
+				}
+				catch (FileNotFoundException)
+				{
+					// Not on the default load path either: null lets the load fail as usual.
+				}
+				finally
+				{
+					ResolvingFromDefaultPath = false;
+				}
 			}
 			return assembly;
 		}
