@@ -73,18 +73,22 @@ namespace iscsiWatchdog
         }
 
         /// <summary>
-        /// Closes any open writer, then retries every 500 ms with no limit until the file opens,
-        /// while the caller holds the lock. Both callers pass append false, so a file with the same
-        /// name is overwritten. The header line holds the time, [Info] and the assembly version.
+        /// Closes any open writer, then tries up to c_maxOpenTries times, 500 ms apart, to open the
+        /// file, while the caller holds the lock. If it never opens, the writer stays null, so the
+        /// line is lost and the next log call tries again. Both callers pass append false, so a
+        /// file with the same name is overwritten. The header line holds the time, [Info] and the
+        /// assembly version.
         /// </summary>
         static private void createLogFile(string logFileName, bool append)
         {
             if(m_logWriter != null)
             {
                 m_logWriter.Close();
+                m_logWriter = null;
             }
             bool retry = true;
-            while(retry)
+            int tries = 0;
+            while(retry && tries++ < c_maxOpenTries)
             {
                 try
                 {
@@ -136,6 +140,7 @@ namespace iscsiWatchdog
                     if (!createLogDirectory(logFileLocation))
                     {
                         Console.Error.WriteLine("Cannot write to log directory {0}", logFileLocation);
+                        return;
                     }
                     logFileLocation += "/";
 
@@ -208,6 +213,7 @@ namespace iscsiWatchdog
         static private object m_lockobject = new object();
         private const int c_maxFileSize = 1024 * 1024 * 5;
         private const int c_maxFileCount = 5;
+        private const int c_maxOpenTries = 10;
         static private long s_currentDataSize = 0;
         static private System.Globalization.CultureInfo c_enUs = new System.Globalization.CultureInfo("en-US");
         private const string s_dateTimeString = "yyyy-MM-dd_HH-mm-ss";

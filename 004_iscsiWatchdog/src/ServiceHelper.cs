@@ -17,6 +17,7 @@ namespace iscsiWatchdog
                 {
                     status = true;
                 }
+                service.Dispose();
             }
             return status;
         }
@@ -48,6 +49,10 @@ namespace iscsiWatchdog
             {
                 Logger.log(Logger.LogType.Error, string.Format("Exception when stopping service: {0}\n{1}", serviceName, e.Message));
             }
+            finally
+            {
+                dsc_Service.Dispose();
+            }
         }
 
         public static void StopService(string serviceName)
@@ -76,6 +81,10 @@ namespace iscsiWatchdog
             catch (Exception e)
             {
                 Logger.log(Logger.LogType.Error, string.Format("Exeption when stopping service: {0}\n{1}", serviceName, e.Message));
+            }
+            finally
+            {
+                dsc_Service.Dispose();
             }
         }
     

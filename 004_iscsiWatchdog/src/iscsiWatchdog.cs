@@ -23,19 +23,20 @@ namespace iscsiWatchdog
         }
 
         /// <summary>
-        /// Passed by reference to SetServiceStatus. Only dwCurrentState and dwWaitHint are set
-        /// here; the other fields stay zero.
+        /// Passed by reference to SetServiceStatus, laid out as the native SERVICE_STATUS: seven
+        /// 32-bit fields. Only dwCurrentState, dwCheckPoint and dwWaitHint are set here; the other
+        /// fields stay zero.
         /// </summary>
         [StructLayout(LayoutKind.Sequential)]
         public struct ServiceStatus
         {
-            public long dwServiceType;
+            public int dwServiceType;
             public ServiceState dwCurrentState;
-            public long dwControlsAccepted;
-            public long dwWin32ExitCode;
-            public long dwServiceSpecificExitCode;
-            public long dwCheckPoint;
-            public long dwWaitHint;
+            public int dwControlsAccepted;
+            public int dwWin32ExitCode;
+            public int dwServiceSpecificExitCode;
+            public int dwCheckPoint;
+            public int dwWaitHint;
         };
 
         /// <summary>
@@ -102,8 +103,9 @@ namespace iscsiWatchdog
 
             Logger.log(Logger.LogType.Info, "In OnStart.");
             // Runs up to 12 checks with 5 s between them, about 60 s plus restart time. Each
-            // failed check also restarts the target. i counts the failed checks before success, so
-            // 0 means the port was already listening.
+            // failed check also restarts the target and reports the next check point, so the
+            // manager waits another wait hint. i counts the failed checks before success, so 0
+            // means the port was already listening.
             for(int i = 0; i < 12; ++i)
             {
                 if (CheckPorts())
@@ -112,6 +114,8 @@ namespace iscsiWatchdog
                         s_iscsiPort, i));
                     break;
                 }
+                serviceStatus.dwCheckPoint++;
+                SetServiceStatus(this.ServiceHandle, ref serviceStatus);
                 System.Threading.Thread.Sleep(5 * 1000);
             }
 
@@ -121,6 +125,7 @@ namespace iscsiWatchdog
 
             // Update the service state to Running.
             serviceStatus.dwCurrentState = ServiceState.SERVICE_RUNNING;
+            serviceStatus.dwCheckPoint = 0;
             SetServiceStatus(this.ServiceHandle, ref serviceStatus);
         }
 

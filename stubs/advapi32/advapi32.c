@@ -8,15 +8,15 @@
 #include <stdio.h>
 #include <stdlib.h>
 
-/* Matches iscsiWatchdog.ServiceStatus: seven fields, the state a 32-bit enum among 64-bit longs. */
+/* Windows' SERVICE_STATUS: seven 32-bit DWORD fields. */
 struct service_status {
-    int64_t service_type;
-    int32_t current_state;
-    int64_t controls_accepted;
-    int64_t win32_exit_code;
-    int64_t service_specific_exit_code;
-    int64_t check_point;
-    int64_t wait_hint;
+    uint32_t service_type;
+    uint32_t current_state;
+    uint32_t controls_accepted;
+    uint32_t win32_exit_code;
+    uint32_t service_specific_exit_code;
+    uint32_t check_point;
+    uint32_t wait_hint;
 };
 
 static const char *state_names[] = {
@@ -28,11 +28,11 @@ int32_t SetServiceStatus(void *handle, struct service_status *status)
 {
     const char *path = getenv("ADVAPI32_STUB_LOG");
     FILE *out = path ? fopen(path, "a") : stderr;
-    int32_t state = status->current_state;
+    uint32_t state = status->current_state;
     if (out == NULL)
         return 0;
-    fprintf(out, "SetServiceStatus %s (%d), wait hint %lld ms\n",
-            state >= 1 && state <= 7 ? state_names[state] : "unknown", state, (long long)status->wait_hint);
+    fprintf(out, "SetServiceStatus %s (%u), check point %u, wait hint %u ms\n",
+            state >= 1 && state <= 7 ? state_names[state] : "unknown", state, status->check_point, status->wait_hint);
     if (out != stderr)
         fclose(out);
     else
