@@ -110,7 +110,7 @@ namespace iscsiWatchdog
         {
             // Gives <folder>/<yyyy-MM-dd_HH-mm-ss>_iscsiWatchdog_Service.log, so names have
             // one-second resolution.
-            return logFileLocation + dt.ToString(s_dateTimeString) + c_logFileSuffix;
+            return logFileLocation + dt.ToString(c_dateTimeString) + c_logFileSuffix;
         }
 
         static public void log(LogType type, string context, string message, bool force)
@@ -119,7 +119,7 @@ namespace iscsiWatchdog
             {
                 DateTime now = System.DateTime.Now;
                 string logString = String.Format("{0};[{1}];{2}{3}",
-                    now.ToString(s_dateTimeString), type.ToString(),
+                    now.ToString(c_dateTimeString), type.ToString(),
                     context == null ? "" : context + ";", message);
                 // The +2 covers the CRLF that WriteLine appends. Length counts characters, not
                 // encoded bytes.
@@ -154,8 +154,8 @@ namespace iscsiWatchdog
                         // least 26 characters, more than the 19-character timestamp. Names that do
                         // not parse are left out of cleanup.
                         if (file.Name.EndsWith(c_logFileSuffix)
-                            && DateTime.TryParseExact(file.Name.Substring(0, s_dateTimeString.Length),
-                                                      s_dateTimeString,
+                            && DateTime.TryParseExact(file.Name.Substring(0, c_dateTimeString.Length),
+                                                      c_dateTimeString,
                                                       c_enUs,
                                                       System.Globalization.DateTimeStyles.None,
                                                       out tmpTime))
@@ -216,7 +216,7 @@ namespace iscsiWatchdog
         private const int c_maxOpenTries = 10;
         static private long s_currentDataSize = 0;
         static private System.Globalization.CultureInfo c_enUs = new System.Globalization.CultureInfo("en-US");
-        private const string s_dateTimeString = "yyyy-MM-dd_HH-mm-ss";
+        private const string c_dateTimeString = "yyyy-MM-dd_HH-mm-ss";
         private const string c_logFileSuffix = "_iscsiWatchdog_Service.log";
     }
 }

@@ -29,19 +29,19 @@ namespace iscsiWatchdog
                 Logger.log(Logger.LogType.Error, "The service '" + serviceName + "' does not exist. ");
                 return;
             }
-            ServiceController dsc_Service = new ServiceController(serviceName);
+            ServiceController serviceController = new ServiceController(serviceName);
 
             try
             {
                 // A service already in Start Pending is not started again, only waited on for up
                 // to 7 s. A timeout or failed start is logged, not thrown.
-                if (dsc_Service.Status != ServiceControllerStatus.Running)
+                if (serviceController.Status != ServiceControllerStatus.Running)
                 {
-                    if(dsc_Service.Status != ServiceControllerStatus.StartPending)
+                    if(serviceController.Status != ServiceControllerStatus.StartPending)
                     {
-                        dsc_Service.Start();
+                        serviceController.Start();
                     }
-                    dsc_Service.WaitForStatus(ServiceControllerStatus.Running,
+                    serviceController.WaitForStatus(ServiceControllerStatus.Running,
                         TimeSpan.FromMilliseconds(7000));
                 }
             }
@@ -51,7 +51,7 @@ namespace iscsiWatchdog
             }
             finally
             {
-                dsc_Service.Dispose();
+                serviceController.Dispose();
             }
         }
 
@@ -62,20 +62,20 @@ namespace iscsiWatchdog
                 Logger.log(Logger.LogType.Error, "The service '" + serviceName + "' does not exist. ");
                 return;
             }
-            ServiceController dsc_Service = new ServiceController(serviceName);
+            ServiceController serviceController = new ServiceController(serviceName);
            
             try
             {
                 // Stop is sent only from Running or Start Pending. The wait of up to 12 s runs in
                 // every state and returns at once if the service is already stopped.
-                if (dsc_Service.Status == ServiceControllerStatus.Running
-                    || dsc_Service.Status == ServiceControllerStatus.StartPending)
+                if (serviceController.Status == ServiceControllerStatus.Running
+                    || serviceController.Status == ServiceControllerStatus.StartPending)
                 {
-                    dsc_Service.Stop();
+                    serviceController.Stop();
                     Logger.log(Logger.LogType.Info, string.Format("Stopping service {0}.", serviceName));
                 }
                 Logger.log(Logger.LogType.Info, string.Format("Waiting for service {0} to stop.", serviceName));
-                dsc_Service.WaitForStatus(ServiceControllerStatus.Stopped,
+                serviceController.WaitForStatus(ServiceControllerStatus.Stopped,
                     TimeSpan.FromMilliseconds(12000));
             }
             catch (Exception e)
@@ -84,7 +84,7 @@ namespace iscsiWatchdog
             }
             finally
             {
-                dsc_Service.Dispose();
+                serviceController.Dispose();
             }
         }
     

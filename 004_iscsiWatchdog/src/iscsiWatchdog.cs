@@ -72,24 +72,24 @@ namespace iscsiWatchdog
         {
             var ipGlobalProperties = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
             System.Net.IPEndPoint[] listeners = ipGlobalProperties.GetActiveTcpListeners();
-            bool fileFound = false;
+            bool listenerFound = false;
 
             foreach (System.Net.IPEndPoint endPoint in listeners)
             {
                 if (endPoint.Port == s_iscsiPort)
                 {
-                    fileFound = true;
+                    listenerFound = true;
                     break;
                 }
             }
 
-            if (!fileFound)
+            if (!listenerFound)
             {
                 Logger.log(Logger.LogType.Warning, String.Format("No one listens on port {0}.", s_iscsiPort));
                 ServiceHelper.RestartService(s_svcName);
             }
 
-            return fileFound;
+            return listenerFound;
         }
 
         protected override void OnStart(string[] args)
