@@ -339,6 +339,6 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
         /// Supplies the binding and endpoint. Only the port, path and identity of its address are
         /// used, since GetService replaces the host.
         /// </summary>
-        protected abstract ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string servicename, string serverName) where TChannel : TContract;
+        protected abstract ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string serviceName, string serverName) where TChannel : TContract;
     }
 }

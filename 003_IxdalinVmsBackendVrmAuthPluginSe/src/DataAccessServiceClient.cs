@@ -27,11 +27,11 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
             this.port = port;
         }
 
-        protected override ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string servicename, string serverName)
+        protected override ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string serviceName, string serverName)
         {
             // The DNS identity is the server name, which the server's identity is checked against.
             var endpointAddress = new EndpointAddress(
-                new Uri(string.Format(GartevoServerUri, this.port, servicename)),
+                new Uri(string.Format(GartevoServerUri, this.port, serviceName)),
                 EndpointIdentity.CreateDnsIdentity(serverName));
 
             // User name and password travel in the message, protected by TLS on the TCP transport,

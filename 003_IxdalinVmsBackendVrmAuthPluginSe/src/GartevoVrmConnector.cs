@@ -91,7 +91,6 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
 
         public GartevoAuthenticateAndPermissionResult ConnectAndGetPermissions(string serverAddress, string token, Guid vrmGuid)
         {
-            var accessToken = string.Empty;
             Logger.DebugFormat("Server Address:{0} - Connecting using token.", serverAddress);
 
             var port = this.portResolver.ResolveDataAccessPort(serverAddress);
@@ -117,14 +116,13 @@ namespace Ixdalin.Vms.Backend.VrmAuthPluginService.Service
                 }
 
                 Logger.Debug("Token exchange succeeded.");
-                accessToken = data;
 
                 using (var dataAccessServiceClient = new DataAccessServiceClient(AuthApplicationType.HttpAccess, port.Value))
                 {
                     var credentials = new TokenCredentials
                     {
                         Name = string.Empty,
-                        Token = accessToken,
+                        Token = data,
                     };
 
                     return GartevoAuthenticateAndGetPermissionResult(serverAddress, vrmGuid, dataAccessServiceClient, credentials);

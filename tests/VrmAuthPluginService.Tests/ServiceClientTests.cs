@@ -21,10 +21,10 @@ namespace VrmAuthPluginService.Tests
             {
             }
 
-            protected override ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string servicename, string serverName)
+            protected override ChannelFactory<TChannel> CreateChannelFactory<TChannel>(string serviceName, string serverName)
             {
                 return new ChannelFactory<TChannel>(new NetTcpBinding(SecurityMode.None),
-                    new EndpointAddress("net.tcp://localhost:5392/GARTEVO/" + servicename));
+                    new EndpointAddress("net.tcp://localhost:5392/GARTEVO/" + serviceName));
             }
         }
 
