@@ -19,10 +19,10 @@ internal partial class Module1
 		internal static int ModuleUninitialized;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
-		internal static b.Progress VtablesProgress;
+		internal static CrtImplementationDetails.Progress VtablesProgress;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
-		internal static b.Progress NativeProgress;
+		internal static CrtImplementationDetails.Progress NativeProgress;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
 		internal static int ModuleInitialized;
@@ -31,10 +31,10 @@ internal partial class Module1
 		internal static bool IsDefaultDomain;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
-		internal static b.Progress PerProcessProgress;
+		internal static CrtImplementationDetails.Progress PerProcessProgress;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
-		internal static b.Progress PerAppDomainProgress;
+		internal static CrtImplementationDetails.Progress PerAppDomainProgress;
 
 		[System.Runtime.CompilerServices.FixedAddressValueType]
 		internal static unsafe delegate*<void>* __onexitend_app_domain = null;
@@ -221,13 +221,13 @@ internal partial class Module1
 
 		internal static unsafe void DestroyExceptionPtr(std.exception_ptr* s)
 		{
-			__ExceptionPtrDestroy((void*)s);
+			__ExceptionPtrDestroy(s);
 		}
 
 		[SpecialName]
 		internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* s, std.exception_ptr* _Rhs)
 		{
-			__ExceptionPtrCopy((void*)s, (void*)_Rhs);
+			__ExceptionPtrCopy(s, _Rhs);
 			return s;
 		}
 
@@ -344,8 +344,7 @@ internal partial class Module1
 
 		internal static unsafe ulong StringMaxSize(std.bb* s)
 		{
-			// This is long.MaxValue expressed as an unsigned value.
-			return 9223372036854775807ul;
+			return long.MaxValue;
 		}
 
 		internal static unsafe void DeallocateChars(sbyte* _Ptr, ulong _Size)
@@ -355,11 +354,11 @@ internal partial class Module1
 		internal static unsafe sbyte* AllocateChars(std.bo* s, ulong _Count)
 		{
 			void* memory;
-			// Requests of 4096 bytes or more go through aad, and smaller nonzero ones through
-			// @new. A count of 0 returns null without allocating.
+			// Requests of 4096 bytes or more go through AllocateLargeBlock, and smaller nonzero ones
+			// through @new. A count of 0 returns null without allocating.
 			if (_Count >= 4096ul)
 			{
-				memory = aad(_Count);
+				memory = AllocateLargeBlock(_Count);
 			}
 			else if (_Count != 0ul)
 			{
@@ -399,7 +398,7 @@ internal partial class Module1
 
 		internal static unsafe void* VoidifyPointer(sbyte** _It)
 		{
-			return (void*)_It;
+			return _It;
 		}
 
 		internal static unsafe ulong* MinOf(ulong* _Left, ulong* _Right)
@@ -419,11 +418,11 @@ internal partial class Module1
 
 		internal static unsafe void* Allocate(ulong _Bytes)
 		{
-			// This uses the same split as AllocateChars: 4096 bytes and up go to aad, 1 to 4095 go
-			// to @new, and 0 returns null.
+			// This uses the same split as AllocateChars: 4096 bytes and up go to AllocateLargeBlock,
+			// 1 to 4095 go to @new, and 0 returns null.
 			if (_Bytes >= 4096ul)
 			{
-				return aad(_Bytes);
+				return AllocateLargeBlock(_Bytes);
 			}
 			if (_Bytes != 0ul)
 			{
@@ -460,14 +459,14 @@ internal partial class Module1
 
 		internal static unsafe std.bb* AssignString(std.bb* s, std.bb* _Right)
 		{
-			// Self-assignment returns at once. Otherwise yu would run on the object before aap
-			// reads from that same object as its source.
+			// Self-assignment returns at once. Otherwise ReleaseString would run on the object before
+			// CopyString reads from that same object as its source.
 			if (s == _Right)
 			{
 				return s;
 			}
-			yu(s);
-			aap(s, _Right);
+			ReleaseString(s);
+			CopyString(s, _Right);
 			return s;
 		}
 
@@ -604,7 +603,7 @@ internal partial class Module1
 		{
 			// MultiByteToWideChar takes the length as an int. Anything above int.MaxValue is
 			// refused before the cast could turn it negative.
-			if (_count > 2147483647ul)
+			if (_count > int.MaxValue)
 			{
 				throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
 			}
@@ -626,21 +625,22 @@ internal partial class Module1
 			// A null provider is ignored.
 			if (s != null)
 			{
-				ach(s);
-				delete((void*)s, 80ul);
+				DestroyPermissionProvider(s);
+				delete(s, 80ul);
 			}
 		}
 
 		internal static unsafe void* ScalarDeletePermissionProvider(PermissionProvider* s, uint A_0)
 		{
-			ach(s);
-			// Bit 0 of the flag decides whether the 80-byte block is freed after ach. With the bit
-			// clear only ach runs, and the caller still owns the memory.
+			DestroyPermissionProvider(s);
+			// Bit 0 of the flag decides whether the 80-byte block is freed after
+			// DestroyPermissionProvider. With the bit clear only DestroyPermissionProvider runs, and
+			// the caller still owns the memory.
 			if ((A_0 & 1u) != 0u)
 			{
-				delete((void*)s, 80ul);
+				delete(s, 80ul);
 			}
-			return (void*)s;
+			return s;
 		}
 
 		internal static unsafe sbyte* ReleaseCharBuffer(msclr.interop.details.dj* s)
@@ -684,7 +684,7 @@ internal partial class Module1
 			// Counts above long.MaxValue saturate to ulong.MaxValue instead of wrapping when
 			// doubled. Ten characters need 20 bytes, and long.MaxValue characters need
 			// 18446744073709551614.
-			if (_size <= 9223372036854775807ul)
+			if (_size <= long.MaxValue)
 			{
 				bytes = _size * 2ul;
 			}
@@ -717,12 +717,12 @@ internal partial class Module1
 
 		internal static unsafe void PushBackCameraPermission(std.dm* s, CameraPermission* _Val)
 		{
-			aec(s, _Val);
+			EmplaceBackPermission(s, _Val);
 		}
 
 		internal static unsafe void DestroyCameraPermissions(std.dm* s)
 		{
-			adn(s);
+			DestroyPermissionVector(s);
 		}
 
 		[SecuritySafeCritical]
@@ -754,7 +754,7 @@ internal partial class Module1
 		{
 			// This reads the handle slot, so the slot must already hold a handle from
 			// CreateConnectorRoot or AllocConnectorRoot.
-			return (object)GetConnectorTarget((dn*)s) != null;
+			return GetConnectorTarget((dn*)s) != null;
 		}
 
 		internal static unsafe msclr.dl* AssignConnector(msclr.dl* s, GartevoVrmConnector _right)
@@ -772,13 +772,13 @@ internal partial class Module1
 		{
 			// Assigning the connector it already holds does nothing. Without this check the
 			// current connector would be disposed and then stored again.
-			if ((object)GetConnectorTarget((dn*)s) != (object)_new_ptr)
+			if (GetConnectorTarget((dn*)s) != _new_ptr)
 			{
 				// The old connector is disposed before the new one is stored, and only if it
 				// implements IDisposable. Passing null disposes the old one and clears the slot.
-				if ((object)GetConnectorTarget((dn*)s) != null)
+				if (GetConnectorTarget((dn*)s) != null)
 				{
-					IDisposable disposable = (object)GetConnectorTarget((dn*)s) as IDisposable;
+					IDisposable disposable = GetConnectorTarget((dn*)s) as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
@@ -795,7 +795,7 @@ internal partial class Module1
 
 		internal static unsafe sbyte* MoveChars(sbyte* _First1, sbyte* _First2, ulong _Count)
 		{
-			memmove((void*)_First1, (void*)_First2, _Count);
+			memmove(_First1, _First2, _Count);
 			return _First1;
 		}
 
@@ -863,17 +863,18 @@ internal partial class Module1
 
 		internal static unsafe CameraPermission* AllocatePermissions(std.dp* s, ulong _Count)
 		{
-			// Larger counts call xx before the multiplication can wrap. Examples: 3 permissions
-			// take 216 bytes through @new; 57 take 4104 bytes and go through aad; 0 returns null.
+			// Larger counts call ThrowBadArrayNewLength before the multiplication can wrap. Examples:
+			// 3 permissions take 216 bytes through @new; 57 take 4104 bytes and go through
+			// AllocateLargeBlock; 0 returns null.
 			if (_Count > 256204778801521550ul)
 			{
-				xx();
+				ThrowBadArrayNewLength();
 			}
 			ulong bytes = _Count * 72ul;
 			void* memory;
 			if (bytes >= 4096ul)
 			{
-				memory = aad(bytes);
+				memory = AllocateLargeBlock(bytes);
 			}
 			else if (bytes != 0ul)
 			{
@@ -907,12 +908,12 @@ internal partial class Module1
 
 		internal static unsafe void DestroyPermissions(CameraPermission* _Obj, CameraPermission* s)
 		{
-			aqb(_Obj, s);
+			DestroyPermissionRange(_Obj, s);
 		}
 
 		internal static unsafe void DestroyPermissionsWithAllocator(std.dp* __unnamed000, CameraPermission* _Ptr, CameraPermission* s)
 		{
-			aqb(_Ptr, s);
+			DestroyPermissionRange(_Ptr, s);
 		}
 
 		internal static unsafe CameraPermission* DereferencePermissionPtr(CameraPermission** _It)
@@ -925,7 +926,7 @@ internal partial class Module1
 			// The same cap as AllocatePermissions, checked before multiplying by 72.
 			if (_Count > 256204778801521550ul)
 			{
-				xx();
+				ThrowBadArrayNewLength();
 			}
 			return _Count * 72ul;
 		}
@@ -942,7 +943,7 @@ internal partial class Module1
 
 		internal static unsafe void* VoidifyPermission(CameraPermission* _It)
 		{
-			return (void*)_It;
+			return _It;
 		}
 
 		internal static unsafe void* @new(ulong __unnamed000, void* _Where, n.__clr_placement_new_t __unnamed002)
@@ -961,7 +962,7 @@ internal partial class Module1
 			{
 				if (memory != null)
 				{
-					provider = acd(memory);
+					provider = ConstructPermissionProvider(memory);
 				}
 				else
 				{
@@ -971,11 +972,11 @@ internal partial class Module1
 			}
 			finally
 			{
-				// If acd throws, constructed stays false and the raw block is freed here, so a
-				// failed construction leaks nothing. The exception still propagates.
+				// If ConstructPermissionProvider throws, constructed stays false and the raw block is
+				// freed here, so a failed construction leaks nothing. The exception still propagates.
 				if (!constructed)
 				{
-					delete((void*)memory, 80ul);
+					delete(memory, 80ul);
 				}
 			}
 			return (IPermissionProvider*)provider;
@@ -1060,7 +1061,7 @@ internal partial class Module1
 			// A zero pointer means the guard was released, so nothing is destroyed.
 			if (vector != 0ul)
 			{
-				adn((std.dm*)vector);
+				DestroyPermissionVector((std.dm*)vector);
 			}
 		}
 
@@ -1071,12 +1072,12 @@ internal partial class Module1
 
 		internal static unsafe void ReservePermissions(std.dm* s, ulong _Newcapacity)
 		{
-			// Capacities above the 72-byte cap call aev before agq is reached.
+			// Capacities above the 72-byte cap call ThrowVectorTooLong before ReallocatePermissions is reached.
 			if (_Newcapacity > 256204778801521550ul)
 			{
-				aev();
+				ThrowVectorTooLong();
 			}
-			agq(s, _Newcapacity);
+			ReallocatePermissions(s, _Newcapacity);
 		}
 
 		internal static unsafe void VerifyIteratorRange(std.en* _First, std.en* _Last)
@@ -1138,22 +1139,22 @@ internal partial class Module1
 
 		internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException)
 		{
-			throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+			throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 		}
 
 		internal static void ThrowLoadException(string errorMessage)
 		{
-			throw new b.ModuleLoadException(errorMessage);
+			throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 		}
 
 		internal static void ThrowLoadException(string errorMessage, Exception innerException)
 		{
-			throw new b.ModuleLoadException(errorMessage, innerException);
+			throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 		}
 
 		internal static void RegisterModuleUninitializer(EventHandler handler)
 		{
-			b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+			CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -1208,26 +1209,26 @@ internal partial class Module1
 
 		internal static void ResetPerProcessProgress()
 		{
-			PerProcessProgress = b.Progress.NotStarted;
+			PerProcessProgress = CrtImplementationDetails.Progress.NotStarted;
 		}
 
 		internal static void ResetVtablesProgress()
 		{
-			VtablesProgress = b.Progress.NotStarted;
+			VtablesProgress = CrtImplementationDetails.Progress.NotStarted;
 		}
 
 		internal static void ResetPerAppDomainProgress()
 		{
-			PerAppDomainProgress = b.Progress.NotStarted;
+			PerAppDomainProgress = CrtImplementationDetails.Progress.NotStarted;
 		}
 
 		internal static void ResetNativeProgress()
 		{
-			NativeProgress = b.Progress.NotStarted;
+			NativeProgress = CrtImplementationDetails.Progress.NotStarted;
 		}
 
 		[SecuritySafeCritical]
-		internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* s)
+		internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* s)
 		{
 			SetErrorMessage((ew*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 			ahq();
@@ -1235,7 +1236,7 @@ internal partial class Module1
 
 		[DebuggerStepThrough]
 		[SecurityCritical]
-		internal static unsafe void InitializeUninitializer(b.LanguageSupport* s)
+		internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* s)
 		{
 			SetErrorMessage((ew*)s, "The C++ module failed to load during registration for the unload events.\n");
 			RegisterModuleUninitializer(new EventHandler(DomainUnload));
@@ -1273,9 +1274,9 @@ internal partial class Module1
 			// caller, and nothing happens if the module never finished initializing.
 			if (ModuleInitialized != 0 && Interlocked.Exchange(ref ModuleUninitialized, 1) == 0)
 			{
-				// Initialize raised uc once for this domain. Only the domain that brings it back
-				// to zero runs aih, and it does so after the exit callbacks.
-				bool lastDomain = Interlocked.Decrement(ref uc) == 0;
+				// Initialize raised InitializedDomainCount once for this domain. Only the domain that
+				// brings it back to zero runs aih, and it does so after the exit callbacks.
+				bool lastDomain = Interlocked.Decrement(ref InitializedDomainCount) == 0;
 				RunAppExitCallback();
 				if (lastDomain)
 				{
@@ -1287,13 +1288,13 @@ internal partial class Module1
 		[DebuggerStepThrough]
 		[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 		[SecurityCritical]
-		internal static unsafe void Cleanup(b.LanguageSupport* s, Exception innerException)
+		internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* s, Exception innerException)
 		{
 			// This is the same teardown DomainUnload performs. A failure here is wrapped together
 			// with the exception that started the failed load, so neither is lost.
 			try
 			{
-				bool lastDomain = Interlocked.Decrement(ref uc) == 0;
+				bool lastDomain = Interlocked.Decrement(ref InitializedDomainCount) == 0;
 				RunAppExitCallback();
 				if (lastDomain)
 				{
@@ -1311,14 +1312,14 @@ internal partial class Module1
 		}
 
 		[SecurityCritical]
-		internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* s)
+		internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* s)
 		{
 			CreateErrorMessageRoot((ew*)s);
 			return s;
 		}
 
 		[SecurityCritical]
-		internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* s)
+		internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* s)
 		{
 			FreeErrorMessage((ew*)s);
 		}
@@ -1326,7 +1327,7 @@ internal partial class Module1
 		[SecurityCritical]
 		[DebuggerStepThrough]
 		[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-		internal static unsafe void Initialize(b.LanguageSupport* s)
+		internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* s)
 		{
 			bool counted = false;
 			RuntimeHelpers.PrepareConstrainedRegions();
@@ -1344,7 +1345,7 @@ internal partial class Module1
 					// The increment and the flag sit in a finally inside a constrained region, so
 					// an asynchronous abort cannot separate them. The flag then tells the handlers
 					// whether Cleanup must undo the increment.
-					Interlocked.Increment(ref uc);
+					Interlocked.Increment(ref InitializedDomainCount);
 					counted = true;
 				}
 				aie(s);
@@ -1352,7 +1353,7 @@ internal partial class Module1
 			catch (Exception exception)
 			{
 				// Cleanup runs only when the count was raised. Otherwise the decrement would leave
-				// uc lower than the number of domains that counted themselves.
+				// InitializedDomainCount lower than the number of domains that counted themselves.
 				if (counted)
 				{
 					Cleanup(s, exception);
@@ -1369,7 +1370,7 @@ internal partial class Module1
 				{
 					Cleanup(s, null);
 				}
-				ThrowLoadException(GetErrorMessage((ew*)s), (Exception)null);
+				ThrowLoadException(GetErrorMessage((ew*)s), null);
 			}
 		}
 
@@ -1426,9 +1427,9 @@ internal partial class Module1
 		[DebuggerStepThrough]
 		internal static unsafe void SetLockObject(object value)
 		{
-			// LockHandle is cleared before ait receives the new object.
+			// LockHandle is cleared before StoreLockObject receives the new object.
 			LockHandle = null;
-			ait(value);
+			StoreLockObject(value);
 		}
 
 		[SecurityCritical]
@@ -1436,7 +1437,7 @@ internal partial class Module1
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsLockCreated()
 		{
-			return aiu() != null;
+			return GetLockObject() != null;
 		}
 
 		[SecurityCritical]
@@ -1457,12 +1458,12 @@ internal partial class Module1
 		[SecurityCritical]
 		internal static void RemoveLockReference()
 		{
-			// When the count reaches zero, aiv is called. Each InitializeLock is matched by one
-			// ReleaseLock.
+			// When the count reaches zero, DestroyLock is called. Each InitializeLock is matched by
+			// one ReleaseLock.
 			LockRefCount = LockRefCount - 1;
 			if (LockRefCount == 0)
 			{
-				aiv();
+				DestroyLock();
 			}
 		}
 
@@ -1470,14 +1471,14 @@ internal partial class Module1
 		[DebuggerStepThrough]
 		internal static void EnterLock()
 		{
-			Monitor.Enter(aiu());
+			Monitor.Enter(GetLockObject());
 		}
 
 		[DebuggerStepThrough]
 		[SecurityCritical]
 		internal static void ExitLock()
 		{
-			Monitor.Exit(aiu());
+			Monitor.Exit(GetLockObject());
 		}
 
 		[DebuggerStepThrough]
@@ -1534,13 +1535,14 @@ internal partial class Module1
 			// Returns 0, with no list allocated, when no lock exists after taking a reference.
 			if (InitializeLock())
 			{
-				// The 256 bytes hold 32 entries of 8 bytes each, which is the size recorded in wd.
+				// The 256 bytes hold 32 entries of 8 bytes each, which is the size recorded in
+				// __exit_list_size.
 				// The start is stored only in EncodePointer form, so it must pass through
 				// DecodePointer before use. Begin equal to end marks an empty list.
 				IntPtr memory = Marshal.AllocHGlobal(256);
-				wc = (delegate*<void>*)EncodePointer(memory.ToPointer());
-				wg = wc;
-				wd = 32ul;
+				__onexitbegin_m = (delegate*<void>*)EncodePointer(memory.ToPointer());
+				__onexitend_m = __onexitbegin_m;
+				__exit_list_size = 32ul;
 				result = 1;
 			}
 			return result;
@@ -1565,7 +1567,7 @@ internal partial class Module1
 		[DebuggerStepThrough]
 		internal static ModuleHandle GetModuleHandle()
 		{
-			return typeof(b.ThisModule).Module.ModuleHandle;
+			return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 		}
 
 		[SecurityCritical]
