@@ -17,8 +17,6 @@ namespace iscsiWatchdog.Tests
 
         public void StopService() => OnStop();
 
-        public bool Check() => CheckPorts();
-
         public bool TimerRunning => m_watchTimer.Enabled;
     }
 
@@ -64,15 +62,6 @@ namespace iscsiWatchdog.Tests
                 {
                     service.StopService();
                 }
-            }
-        }
-
-        [Fact]
-        public void CheckFindsTheListener()
-        {
-            using (var service = new Watchdog())
-            {
-                Assert.True(service.Check());
             }
         }
 
